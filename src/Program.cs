@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace HSLocator.MainCenter
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(mForm);
+        }
+
+        private static HSLocator_MainCenter mForm = new HSLocator_MainCenter();
+    }
+}

@@ -233,8 +233,9 @@ namespace HSLocator.MainCenter
                 // UpdateDBTypeTable and SetDBAdapterCommand compare DBType exactly.
                 switch (DBPara.DBType.ToUpper())
                 {
-                    // Access writes with literal SQL built from the row. Each value passes through
-                    // ReplaceSql so embedded quotes survive, for example O'Neil becomes 'O''Neil'.
+                    // Access and MySQL write with literal SQL built from the row. Each value passes
+                    // through ReplaceSql so embedded quotes survive, for example O'Neil becomes 'O''Neil'.
+                    case "MYSQL":
                     case "ACCESS":	// Do DML directly
                         strDMLCmd = "";
                         if (FormEntryMode == "New")

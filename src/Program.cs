@@ -12,7 +12,11 @@ namespace HSLocator.MainCenter
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(mForm);
+            bool lTrue = false;
+            Login fLogin = new Login(ref lTrue);
+            if (lTrue) fLogin.ShowDialog();
+            if (fLogin.lPass)
+                Application.Run(mForm);
         }
 
         private static HSLocator_MainCenter mForm = new HSLocator_MainCenter();

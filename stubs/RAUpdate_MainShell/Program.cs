@@ -1,0 +1,21 @@
+// Stand-in for the maker's updater program RAUpdate_MainShell.exe, which is not in this source:
+// there is no update service to reach, so it only records that an update was asked for the
+// application ID it is given, on its output and in RAUpdate_MainShell.log beside it.
+using System;
+using System.IO;
+
+namespace RAUpdate_MainShell
+{
+    static class Program
+    {
+        static void Main(string[] args)
+        {
+            string strLine = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " update asked for "
+                             + (args.Length > 0 ? args[0] : "(no application ID)")
+                             + ": there is no update service to reach";
+            Console.WriteLine(strLine);
+            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RAUpdate_MainShell.log"),
+                               strLine + Environment.NewLine);
+        }
+    }
+}

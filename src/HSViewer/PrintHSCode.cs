@@ -50,7 +50,7 @@ namespace SolvoRio.HSLocator.HSViewer
                 return;
             }
             this.InitializeComponent();
-            if (!prdHSCode.PrinterSettings.IsValid)
+            if (PrinterSettings.InstalledPrinters.Count == 0)
             {
                 MessageBox.Show("No printer is installed.", "Print HS Code");
                 ltrue = false;

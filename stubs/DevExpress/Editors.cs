@@ -82,6 +82,8 @@ namespace DevExpress.XtraEditors
     public class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties;
+        private bool blnLeaving;
+        private static bool blnRestoring;
 
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         protected TextEdit(RepositoryItemTextEdit pProperties) { properties = pProperties; }
@@ -100,6 +102,36 @@ namespace DevExpress.XtraEditors
         {
             properties.ApplyTo(this);
             base.OnCreateControl();
+        }
+
+        // A Leave handler that calls Focus keeps the focus here: Mono would move it on, so the focus
+        // comes back once the move has ended. What that return leaves asks for no focus again.
+        public new bool Focus()
+        {
+            if (!blnLeaving) return base.Focus();
+            if (!blnRestoring)
+            {
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    blnRestoring = true;
+                    base.Focus();
+                    blnRestoring = false;
+                });
+            }
+            return true;
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            blnLeaving = true;
+            try
+            {
+                base.OnLeave(e);
+            }
+            finally
+            {
+                blnLeaving = false;
+            }
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

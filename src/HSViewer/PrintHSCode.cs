@@ -75,6 +75,7 @@ namespace SolvoRio.HSLocator.HSViewer
             Rectangle rect = e.MarginBounds;
             float fltLine = this.Font.GetHeight(e.Graphics) + 4;
             float fltTop = rect.Top + fltLine * 2;
+            StringFormat fmtLine = new StringFormat(StringFormatFlags.NoWrap);
 
             using (Font titleFont = new Font(this.Font, FontStyle.Bold))
                 e.Graphics.DrawString(PrintTitle, titleFont, Brushes.Black, rect.Left, rect.Top);
@@ -83,8 +84,9 @@ namespace SolvoRio.HSLocator.HSViewer
                 DataRow dr = dt.Rows[RowIndex];
                 e.Graphics.DrawString(dr["HSType"].ToString(), this.Font, Brushes.Black, rect.Left, fltTop);
                 e.Graphics.DrawString(dr["HSCode"].ToString(), this.Font, Brushes.Black, rect.Left + 60, fltTop);
+                // One line, cut at the margin. Mono's printer draws no text in a box only a line high.
                 e.Graphics.DrawString(dr["Description"].ToString(), this.Font, Brushes.Black,
-                                      new RectangleF(rect.Left + 170, fltTop, rect.Width - 170, fltLine));
+                                      new RectangleF(rect.Left + 170, fltTop, rect.Width - 170, rect.Height), fmtLine);
                 fltTop += fltLine;
                 RowIndex++;
             }
@@ -95,6 +97,8 @@ namespace SolvoRio.HSLocator.HSViewer
         {
             try
             {
+                // Mono's default controller, with its status dialog, sends no job to the printer.
+                prdHSCode.PrintController = new StandardPrintController();
                 prdHSCode.Print();
             }
             catch (Exception err)

@@ -17,6 +17,7 @@ namespace SolvoRio.HSLocator.DataEntry
         private string TableName;
         private string strSelectSQL;
 
+        private DevExpress.XtraEditors.SimpleButton btnAdd;
         private DevExpress.XtraEditors.SimpleButton btnSave;
         private System.Windows.Forms.DataGridView grdHSCode;
 		private System.ComponentModel.IContainer components = null;
@@ -50,6 +51,16 @@ namespace SolvoRio.HSLocator.DataEntry
             }
             grdHSCode.DataSource = DBDataset.Tables[TableName];
             ltrue = true;
+        }
+
+        /// <summary>
+        /// Adds a blank row for a new code, to be typed in. (Mono's grid fails when a row is added
+        /// through its own row for new records.)
+        /// </summary>
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            DBDataset.Tables[TableName].Rows.Add(DBDataset.Tables[TableName].NewRow());
+            grdHSCode.CurrentCell = grdHSCode.Rows[grdHSCode.Rows.Count - 1].Cells[0];
         }
 
         /// <summary>
@@ -91,10 +102,22 @@ namespace SolvoRio.HSLocator.DataEntry
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
+            this.btnAdd = new DevExpress.XtraEditors.SimpleButton();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.grdHSCode = new System.Windows.Forms.DataGridView();
             ((System.ComponentModel.ISupportInitialize)(this.grdHSCode)).BeginInit();
             this.SuspendLayout();
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAdd.Image = global::HSLocator.MainCenter.Properties.Resources.document;
+            this.btnAdd.Location = new System.Drawing.Point(566, 8);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(100, 32);
+            this.btnAdd.TabIndex = 2;
+            this.btnAdd.Text = "Add";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
             // 
             // btnSave
             // 
@@ -112,6 +135,7 @@ namespace SolvoRio.HSLocator.DataEntry
             this.grdHSCode.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
+            this.grdHSCode.AllowUserToAddRows = false;
             this.grdHSCode.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grdHSCode.Location = new System.Drawing.Point(12, 48);
             this.grdHSCode.Name = "grdHSCode";
@@ -125,6 +149,7 @@ namespace SolvoRio.HSLocator.DataEntry
             this.ClientSize = new System.Drawing.Size(784, 462);
             this.Controls.Add(this.grdHSCode);
             this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnAdd);
             this.Name = "frmHSListing";
             this.Text = "Data Entry";
             ((System.ComponentModel.ISupportInitialize)(this.grdHSCode)).EndInit();

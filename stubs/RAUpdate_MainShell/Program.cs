@@ -14,8 +14,9 @@ namespace RAUpdate_MainShell
                              + (args.Length > 0 ? args[0] : "(no application ID)")
                              + ": there is no update service to reach";
             Console.WriteLine(strLine);
-            File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RAUpdate_MainShell.log"),
-                               strLine + Environment.NewLine);
+            // HS Locator names this program with a backslash, which is no separator under Mono.
+            string strFolder = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', Path.DirectorySeparatorChar));
+            File.AppendAllText(Path.Combine(strFolder, "RAUpdate_MainShell.log"), strLine + Environment.NewLine);
         }
     }
 }

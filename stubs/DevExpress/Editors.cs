@@ -223,7 +223,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines pKind)
         {
-            Kind = pKind;
             Enabled = true;
             Visible = true;
         }
@@ -236,7 +235,6 @@ namespace DevExpress.XtraEditors.Controls
             Visible = pVisible;
         }
 
-        public ButtonPredefines Kind { get; private set; }
         public string Caption { get; private set; }
         public bool Enabled { get; private set; }
         public bool Visible { get; private set; }

@@ -284,6 +284,8 @@ namespace HSLocator.MainCenter
                                                      MessageBoxButtons.OK, MessageBoxIcon.Error);
                 success = false;
             }
+            // A failed save takes its row change back, so the next save does not send it again.
+            if (!success) DBDataset.Tables[TableName].RejectChanges();
             return success;
         }
 
@@ -408,6 +410,7 @@ namespace HSLocator.MainCenter
                     MessageBox.Show("Logo have updated!");
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -579,22 +582,22 @@ namespace HSLocator.MainCenter
             cmd.Parameters.Clear();
             cmd.Connection = DBConnect.MSSQLConnection;
             cmd.CommandType = CommandType.Text;
-            cmd.Parameters.Add("@ROC_No", SqlDbType.NVarChar, 10, "ROC_No");
+            cmd.Parameters.Add("@ROC_No", SqlDbType.NVarChar, 17, "ROC_No");
             cmd.Parameters.Add("@Company_NAME", SqlDbType.NVarChar, 35, "Company_NAME");
             cmd.Parameters.Add("@ADDRESS1", SqlDbType.NVarChar, 35, "ADDRESS1");
             cmd.Parameters.Add("@ADDRESS2", SqlDbType.NVarChar, 35, "ADDRESS2");
             cmd.Parameters.Add("@ADDRESS3", SqlDbType.NVarChar, 35, "ADDRESS3");
             cmd.Parameters.Add("@BRANCH", SqlDbType.NVarChar, 10, "BRANCH");
-            cmd.Parameters.Add("@TEL_NO", SqlDbType.NVarChar, 14, "TEL_NO");
-            cmd.Parameters.Add("@FAX_NO", SqlDbType.NVarChar, 14, "FAX_NO");
+            cmd.Parameters.Add("@TEL_NO", SqlDbType.NVarChar, 35, "TEL_NO");
+            cmd.Parameters.Add("@FAX_NO", SqlDbType.NVarChar, 35, "FAX_NO");
             cmd.Parameters.Add("@Org_Type", SqlDbType.NVarChar, 1, "Org_Type");
-            cmd.Parameters.Add("@Post_Code", SqlDbType.NVarChar, 10, "Post_Code");
+            cmd.Parameters.Add("@Post_Code", SqlDbType.NVarChar, 35, "Post_Code");
             cmd.Parameters.Add("@CONTACT_Person", SqlDbType.NVarChar, 35, "CONTACT_Person");
             cmd.Parameters.Add("@Person_Level", SqlDbType.NVarChar, 35, "Person_Level");
             cmd.Parameters.Add("@Person_Contact", SqlDbType.NVarChar, 35, "Person_Contact");
             // This parameter binds the same ROC_No column as @ROC_No under a second name for the
             // delete statement.
-            cmd.Parameters.Add("@OriginalROC_No", SqlDbType.NVarChar, 10, "ROC_No");
+            cmd.Parameters.Add("@OriginalROC_No", SqlDbType.NVarChar, 17, "ROC_No");
             cmd.Parameters.Add("@COMP_ID", SqlDbType.NVarChar, 50, "COMP_ID");
         }
 
@@ -904,6 +907,7 @@ namespace HSLocator.MainCenter
             this.txtBranch.EnterMoveNextControl = true;
             this.txtBranch.Location = new System.Drawing.Point(328, 199);
             this.txtBranch.Name = "txtBranch";
+            this.txtBranch.Properties.MaxLength = 10;
             this.txtBranch.Size = new System.Drawing.Size(110, 20);
             this.txtBranch.TabIndex = 11;
             // 

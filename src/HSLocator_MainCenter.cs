@@ -637,10 +637,10 @@ namespace HSLocator.MainCenter
             string strSType = "B";
             bool _bint = true;
 
-            // Type code rule: null or "ALL" (any case) gives "B", otherwise the first letter.
-            // "PDK" gives "P" and "AHTN" gives "A", and the code also ends the tab caption, e.g.
-            // "HS Listing - P".
-            if (barHSType.EditValue != null) {
+            // Type code rule: null, empty or "ALL" (any case) gives "B", otherwise the first
+            // letter. "PDK" gives "P" and "AHTN" gives "A", and the code also ends the tab caption,
+            // e.g. "HS Listing - P".
+            if (barHSType.EditValue != null && barHSType.EditValue.ToString() != "") {
                 if (barHSType.EditValue.ToString().ToUpper() == "ALL") {
                     strSType = "B";
                 } else
@@ -729,6 +729,7 @@ namespace HSLocator.MainCenter
             // to the next click and can be read from outside the form.
             System.Windows.Forms.Form fm = new CompanyProfile(ref ltrue);
             if (ltrue) fm.ShowDialog();  
+            fm.Dispose();
         }
 
         private void repositoryItemTextEdit1_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e) {
@@ -740,7 +741,8 @@ namespace HSLocator.MainCenter
                 bool _int = true;
                 // Same type code rule as the Search button; change both together so the Enter key
                 // and the button search the same way.
-                if (barHSType.EditValue != null && barHSType.EditValue.ToString().ToUpper() != "ALL")
+                if (barHSType.EditValue != null && barHSType.EditValue.ToString() != ""
+                    && barHSType.EditValue.ToString().ToUpper() != "ALL")
                     strSType = barHSType.EditValue.ToString().Substring(0, 1);
 
                 System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.HSViewList(ref _int,

@@ -45,6 +45,23 @@ namespace HSLocator.Tests
         }
 
         [Fact]
+        public void SearchWithTheHSTypeClearedSearchesBothTypes()
+        {
+            using (HSLocator_MainCenter main = UI.MainWindow())
+            {
+                BarEditItem txtSearchFor = UI.Field<BarEditItem>(main, "txtSearchFor");
+                txtSearchFor.EditValue = "palm oil";
+                UI.Field<ComboBox>(UI.Field<BarEditItem>(main, "barHSType"), "editor").Text = "";
+                UI.Call(main, "barButtonSearch_ItemClick", null, null);
+                Assert.Equal(new[] { "AHTN 1511.10.00", "PDK 1511.10.00 00" }, Listed(main, "HS Listing - B"));
+
+                UI.Child(main, "HS Listing - B").Close();
+                UI.Call(UI.Field<TextBox>(txtSearchFor, "editor"), "OnKeyUp", new KeyEventArgs(Keys.Return));
+                Assert.Equal(new[] { "AHTN 1511.10.00", "PDK 1511.10.00 00" }, Listed(main, "HS Listing - B"));
+            }
+        }
+
+        [Fact]
         public void ListAllListsBothTablesOrOne()
         {
             using (HSLocator_MainCenter main = UI.MainWindow())

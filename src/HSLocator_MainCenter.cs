@@ -48,7 +48,7 @@ namespace HSLocator.MainCenter
         private DevExpress.XtraBars.Ribbon.ApplicationMenu applicationMenu1;
         private BarButtonItem barButtonActivation;
         private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
-        private DevExpress.XtraBars.BarSubItem barSubItemlISTaLL;
+        private DevExpress.XtraBars.BarSubItem barSubItemListAll;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_AllHSCode;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_ListAllPDK;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_ListAllAHTN;
@@ -124,7 +124,7 @@ namespace HSLocator.MainCenter
             this.txtSearchFor = new DevExpress.XtraBars.BarEditItem();
             this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
-            this.barSubItemlISTaLL = new DevExpress.XtraBars.BarSubItem();
+            this.barSubItemListAll = new DevExpress.XtraBars.BarSubItem();
             this.barButtonItem_AllHSCode = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_ListAllPDK = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem_ListAllAHTN = new DevExpress.XtraBars.BarButtonItem();
@@ -184,7 +184,7 @@ namespace HSLocator.MainCenter
             this.barButtonItem4,
             this.barButtonExit,
             this.barButtonActivation,
-            this.barSubItemlISTaLL,
+            this.barSubItemListAll,
             this.barButtonItem_AllHSCode,
             this.barButtonItem_ListAllPDK,
             this.barButtonItem_ListAllAHTN,
@@ -396,16 +396,16 @@ namespace HSLocator.MainCenter
             this.barButtonItem4.Name = "barButtonItem4";
             this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
             // 
-            // barSubItemlISTaLL
+            // barSubItemListAll
             // 
-            this.barSubItemlISTaLL.Caption = "List All";
-            this.barSubItemlISTaLL.Id = 34;
-            this.barSubItemlISTaLL.LargeGlyph = global::HSLocator.MainCenter.Properties.Resources.books_preferences;
-            this.barSubItemlISTaLL.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            this.barSubItemListAll.Caption = "List All";
+            this.barSubItemListAll.Id = 34;
+            this.barSubItemListAll.LargeGlyph = global::HSLocator.MainCenter.Properties.Resources.books_preferences;
+            this.barSubItemListAll.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_AllHSCode),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ListAllPDK),
             new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem_ListAllAHTN)});
-            this.barSubItemlISTaLL.Name = "barSubItemlISTaLL";
+            this.barSubItemListAll.Name = "barSubItemListAll";
             // 
             // barButtonItem_AllHSCode
             // 
@@ -509,7 +509,7 @@ namespace HSLocator.MainCenter
             // 
             this.ribbonPageGroup1.ItemLinks.Add(this.barChkPDK);
             this.ribbonPageGroup1.ItemLinks.Add(this.barChkAHTN);
-            this.ribbonPageGroup1.ItemLinks.Add(this.barSubItemlISTaLL);
+            this.ribbonPageGroup1.ItemLinks.Add(this.barSubItemListAll);
             this.ribbonPageGroup1.ItemLinks.Add(this.txtSearchFor, true);
             this.ribbonPageGroup1.ItemLinks.Add(this.barHSType, true);
             this.ribbonPageGroup1.ItemLinks.Add(this.barButtonSearch);
@@ -635,7 +635,7 @@ namespace HSLocator.MainCenter
 
         private void barButtonSearch_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             string strSType = "B";
-            bool _bint = true;
+            bool blnRet = true;
 
             // Type code rule: null, empty or "ALL" (any case) gives "B", otherwise the first
             // letter. "PDK" gives "P" and "AHTN" gives "A", and the code also ends the tab caption,
@@ -647,31 +647,31 @@ namespace HSLocator.MainCenter
                     strSType = barHSType.EditValue.ToString().Substring(0, 1);
             }
 
-            // The constructor gets _bint by reference and can clear it to stop the form being
+            // The constructor gets blnRet by reference and can clear it to stop the form being
             // shown; the tab only opens while it is still true afterwards.
-            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.HSViewList(ref _bint,
+            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.HSViewList(ref blnRet,
                     "Search for " + txtSearchFor.EditValue.ToString(),
                                    txtSearchFor.EditValue.ToString(), strSType);
 
-            if (_bint) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - " + strSType, ref fm);
+            if (blnRet) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - " + strSType, ref fm);
 
         } 
 
         private void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            bool _bint = false;
+            bool blnRet = false;
             // Unlike the other commands, the flag starts false here, so the favourites form opens
             // only if its constructor sets it true.
-            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.frmMyFavorite(ref _bint);
-            if (_bint)
+            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.frmMyFavorite(ref blnRet);
+            if (blnRet)
                 SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "My Favorites", ref fm);
         }
 
         private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            bool _bint = true;
+            bool blnRet = true;
             System.Windows.Forms.Form fm =
-               new SolvoRio.HSLocator.HSViewer.PrintHSCode(ref _bint, "Print All HS Code");
+               new SolvoRio.HSLocator.HSViewer.PrintHSCode(ref blnRet, "Print All HS Code");
 
-            if (_bint) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Print HS Code", ref fm);
+            if (blnRet) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Print HS Code", ref fm);
         }
 
         private void barButtonActivation_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
@@ -687,41 +687,41 @@ namespace HSLocator.MainCenter
         private void barButtonItem_AllHSCode_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             // The caption passed to HSViewList selects what it lists; the three List All handlers
             // differ only in that caption and the tab title.
-            bool _bint = true;
+            bool blnRet = true;
             System.Windows.Forms.Form fm =
-               new SolvoRio.HSLocator.HSViewer.HSViewList(ref _bint, "List All");
-            if (_bint)
+               new SolvoRio.HSLocator.HSViewer.HSViewList(ref blnRet, "List All");
+            if (blnRet)
                 SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - PDK and AHTN", ref fm);
 
         }
 
         private void barButtonItem_ListAllPDK_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            bool _bint = true;
+            bool blnRet = true;
             System.Windows.Forms.Form fm =
-               new SolvoRio.HSLocator.HSViewer.HSViewList(ref _bint, "List All PDK Code");
-            if (_bint)
+               new SolvoRio.HSLocator.HSViewer.HSViewList(ref blnRet, "List All PDK Code");
+            if (blnRet)
                 SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - PDK", ref fm);
         }
 
         private void barButtonItem_ListAllAHTN_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            bool _bint = true;
+            bool blnRet = true;
             System.Windows.Forms.Form fm =
-               new SolvoRio.HSLocator.HSViewer.HSViewList(ref _bint, "List All AHTN Code");
-            if (_bint)
+               new SolvoRio.HSLocator.HSViewer.HSViewList(ref blnRet, "List All AHTN Code");
+            if (blnRet)
                 SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - AHTN", ref fm);
         }
 
         private void button_DataEntry_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
             // The data entry form can clear this flag to stop itself from opening.
-            bool int_ = true;
-            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.DataEntry.frmAHTNListing(ref int_);
-            if (int_) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Data Entry - AHTN", ref fm);
+            bool blnRet = true;
+            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.DataEntry.frmAHTNListing(ref blnRet);
+            if (blnRet) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Data Entry - AHTN", ref fm);
         }
 
         private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            bool int_ = true;
-            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.DataEntry.frmPDKListing(ref int_);
-            if (int_) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Data Entry - PDK", ref fm);
+            bool blnRet = true;
+            System.Windows.Forms.Form fm = new SolvoRio.HSLocator.DataEntry.frmPDKListing(ref blnRet);
+            if (blnRet) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Data Entry - PDK", ref fm);
         }
 
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
@@ -738,25 +738,25 @@ namespace HSLocator.MainCenter
             // search text is always read from txtSearchFor.
             if (e.KeyCode == System.Windows.Forms.Keys.Return) {
                 string strSType = "B";
-                bool _int = true;
+                bool blnRet = true;
                 // Same type code rule as the Search button; change both together so the Enter key
                 // and the button search the same way.
                 if (barHSType.EditValue != null && barHSType.EditValue.ToString() != ""
                     && barHSType.EditValue.ToString().ToUpper() != "ALL")
                     strSType = barHSType.EditValue.ToString().Substring(0, 1);
 
-                System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.HSViewList(ref _int,
+                System.Windows.Forms.Form fm = new SolvoRio.HSLocator.HSViewer.HSViewList(ref blnRet,
                                "Search for " + txtSearchFor.EditValue.ToString(),
                                               txtSearchFor.EditValue.ToString(), strSType);
 
-                if (_int) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - " + strSType, ref fm);
+                if (blnRet) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "HS Listing - " + strSType, ref fm);
             }
         }
 
         private void barButtonItem_OnlineForum_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            bool ok = true;
-            System.Windows.Forms.Form fm = new SolvoRio.OnlineForum.ForumMain(ref ok);
-            if (ok) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Online Forum", ref fm);
+            bool blnRet = true;
+            System.Windows.Forms.Form fm = new SolvoRio.OnlineForum.ForumMain(ref blnRet);
+            if (blnRet) SolvoRio.Library.Utility.FormControl.OpenWinForm(this, "Online Forum", ref fm);
         }
 
         private void barButtonItem_SystemUpdate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
@@ -769,7 +769,7 @@ namespace HSLocator.MainCenter
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
                 // The updater is looked up next to this executable and is handed the application
                 // ID set in the Load handler.
-                proc.StartInfo.FileName = @System.Windows.Forms.Application.StartupPath + "\\RAUpdate_MainShell.exe";
+                proc.StartInfo.FileName = System.Windows.Forms.Application.StartupPath + "\\RAUpdate_MainShell.exe";
                 proc.StartInfo.Arguments = SolvoRio.Library_Resources.GlobalParameter.ApplID;
                 proc.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
                 proc.StartInfo.CreateNoWindow = true;

@@ -19,11 +19,11 @@ namespace HSLocator.MainCenter
 
         public Login(ref bool lTrue)
         {
-                bool    lPass;
+                bool    lblnRet;
 
-                lPass = DBRefConnect.OpenDBConnection("TableDB");
+                lblnRet = DBRefConnect.OpenDBConnection("TableDB");
                 
-                if (!lPass)
+                if (!lblnRet)
                 {
                     MessageBox.Show("Fail to connect to database", "Open Connection");
                     lTrue = false;
@@ -32,8 +32,8 @@ namespace HSLocator.MainCenter
 
                 string[] strTables = { "UserAccount", "Profile" };
 
-                lPass = DBRefConnect.CheckDBTable(strTables);
-                if (!lPass)
+                lblnRet = DBRefConnect.CheckDBTable(strTables);
+                if (!lblnRet)
                 {
                     lTrue = false;
                     return;

@@ -53,7 +53,7 @@ namespace HSLocator.MainCenter
         private GroupControl groupControl2;
         private TextEdit txtPostcode;
         private LabelControl labelControl11;
-        private RadioGroup TxtOrgType;
+        private RadioGroup rdoOrgType;
         private LabelControl labelControl12;
         private LabelControl labelControl7;
         private TextEdit txtPICContactNo;
@@ -305,7 +305,7 @@ namespace HSLocator.MainCenter
             dr["FAX_NO"] = txtFaxNo.Text.Trim();
             // EditValue is the radio item's value, "1" for HQ or "2" for Branch. The Org_Type
             // parameter is one character wide to match.
-            dr["ORG_TYPE"] = TxtOrgType.EditValue.ToString();
+            dr["ORG_TYPE"] = rdoOrgType.EditValue.ToString();
             dr["BRANCH"] = txtBranch.Text.Trim();
             dr["CONTACT_PERSON"] = txtContactPerson.Text.Trim();
             dr["PERSON_LEVEL"] = txtLevel.Text.Trim();
@@ -332,7 +332,7 @@ namespace HSLocator.MainCenter
             txtFaxNo.Text = (dr["FAX_NO"]).ToString().Trim();
             // The stored ORG_TYPE must equal one of the radio item values. Otherwise the index is
             // -1 and no option is selected.
-            TxtOrgType.SelectedIndex = TxtOrgType.Properties.Items.GetItemIndexByValue(dr["ORG_TYPE"]);
+            rdoOrgType.SelectedIndex = rdoOrgType.Properties.Items.GetItemIndexByValue(dr["ORG_TYPE"]);
             txtBranch.Text = (dr["BRANCH"]).ToString().Trim();
             txtContactPerson.Text = (dr["CONTACT_PERSON"]).ToString().Trim();
             txtLevel.Text = (dr["PERSON_LEVEL"]).ToString().Trim();
@@ -444,7 +444,7 @@ namespace HSLocator.MainCenter
             return lblnRet;
         }
 
-        private void txtCompNo_Leave(object sender, System.EventArgs e)
+        private void txtCompanyName_Leave(object sender, System.EventArgs e)
         {
             CheckNotEmpty(txtCompanyName);
             // Focus returns only when the text is exactly empty. Whitespace-only text gets the
@@ -668,7 +668,7 @@ namespace HSLocator.MainCenter
             this.btnDefault = new DevExpress.XtraEditors.SimpleButton();
             this.txtLogoPath = new DevExpress.XtraEditors.ButtonEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.TxtOrgType = new DevExpress.XtraEditors.RadioGroup();
+            this.rdoOrgType = new DevExpress.XtraEditors.RadioGroup();
             this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
@@ -699,7 +699,7 @@ namespace HSLocator.MainCenter
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).BeginInit();
             this.groupControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtLogoPath.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.TxtOrgType.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rdoOrgType.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).BeginInit();
             this.groupControl2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtPICContactNo.Properties)).BeginInit();
@@ -725,7 +725,7 @@ namespace HSLocator.MainCenter
             this.groupControl1.Controls.Add(this.btnDefault);
             this.groupControl1.Controls.Add(this.txtLogoPath);
             this.groupControl1.Controls.Add(this.labelControl3);
-            this.groupControl1.Controls.Add(this.TxtOrgType);
+            this.groupControl1.Controls.Add(this.rdoOrgType);
             this.groupControl1.Controls.Add(this.labelControl12);
             this.groupControl1.Controls.Add(this.groupControl2);
             this.groupControl1.Controls.Add(this.txtPostcode);
@@ -787,16 +787,16 @@ namespace HSLocator.MainCenter
             this.labelControl3.Text = "Logo Path : ";
             this.labelControl3.Visible = false;
             // 
-            // TxtOrgType
+            // rdoOrgType
             // 
-            this.TxtOrgType.EditValue = "1";
-            this.TxtOrgType.Location = new System.Drawing.Point(112, 197);
-            this.TxtOrgType.Name = "TxtOrgType";
-            this.TxtOrgType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+            this.rdoOrgType.EditValue = "1";
+            this.rdoOrgType.Location = new System.Drawing.Point(112, 197);
+            this.rdoOrgType.Name = "rdoOrgType";
+            this.rdoOrgType.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem("1", "HQ"),
             new DevExpress.XtraEditors.Controls.RadioGroupItem("2", "Branch")});
-            this.TxtOrgType.Size = new System.Drawing.Size(117, 25);
-            this.TxtOrgType.TabIndex = 10;
+            this.rdoOrgType.Size = new System.Drawing.Size(117, 25);
+            this.rdoOrgType.TabIndex = 10;
             // 
             // labelControl12
             // 
@@ -1035,7 +1035,7 @@ namespace HSLocator.MainCenter
             this.txtCompanyName.Size = new System.Drawing.Size(254, 20);
             this.txtCompanyName.TabIndex = 1;
             this.txtCompanyName.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Asterisk;
-            this.txtCompanyName.Leave += new System.EventHandler(this.txtCompNo_Leave);
+            this.txtCompanyName.Leave += new System.EventHandler(this.txtCompanyName_Leave);
             // 
             // labelControl1
             // 
@@ -1084,7 +1084,7 @@ namespace HSLocator.MainCenter
             this.groupControl1.ResumeLayout(false);
             this.groupControl1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.txtLogoPath.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.TxtOrgType.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.rdoOrgType.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();
             this.groupControl2.ResumeLayout(false);
             this.groupControl2.PerformLayout();
